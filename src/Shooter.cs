@@ -21,6 +21,8 @@ public class Shooter : MonoBehaviour
 			// ignored while paused.
 			if (touch.phase == TouchPhase.Began && RoundManager.pause == false) 
 			{
+				// Each touch that begins during the round is a shot.
+				if (RoundManager.gameOn) { DataStats.shots++; }
 				Ray ray = Camera.main.ScreenPointToRay(touch.position);
 				RaycastHit rayHit;
 

@@ -43,12 +43,9 @@ public class Spawner : MonoBehaviour {
 		// same list.
 		makeList ();
 		timerSet = 0;
-		trainSpawn ();
-		cactusSpawn ();
-		
-		spawnChange = true;
 
-		// These reset DataStats, not the static spawnRecord field declared in this class.
+		// These reset DataStats, not the static spawnRecord field declared in this class, before
+		// trainSpawn counts the train's targets in it.
 		for (int i = 0; i < 6; i++) {
 			DataStats.spawnRecord[i] = 0;
 		}
@@ -56,6 +53,10 @@ public class Spawner : MonoBehaviour {
 		for (int i = 0; i < 10; i++) {
 			DataStats.hitRecord[i] = 0;
 		}
+		trainSpawn ();
+		cactusSpawn ();
+		
+		spawnChange = true;
 	}
 
 	// Update is called once per frame
