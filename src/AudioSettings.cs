@@ -33,13 +33,12 @@ public class AudioSettings : MonoBehaviour {
 		AudioListener.volume = masterVolume.normalizedValue;
 		PlayerPrefs.SetFloat ("Master Volume",(masterVolume.normalizedValue));
 
-		// The source gets last frame's stored value before the new slider value is saved, so
-		// changes lag by one frame.
-		musicObject.volume = PlayerPrefs.GetFloat ("Music Volume");
+		// The new slider value is saved before the source gets it, so a change is heard at once.
 		PlayerPrefs.SetFloat("Music Volume", musicVolume.normalizedValue);
+		musicObject.volume = PlayerPrefs.GetFloat ("Music Volume");
 
-		soundObject.volume = PlayerPrefs.GetFloat ("Sound Volume");
 		PlayerPrefs.SetFloat ("Sound Volume", soundVolume.normalizedValue);
+		soundObject.volume = PlayerPrefs.GetFloat ("Sound Volume");
 		
 	}
 

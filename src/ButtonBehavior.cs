@@ -287,10 +287,10 @@ public class ButtonBehavior : MonoBehaviour {
 	}
 
 	//player pressed yes
-	//reset all high scores and names on high score screen
+	//reset all high scores, names and dates on high score screen
 	public void deleteYes(){
-		// The high score table has ten slots, 0 to 9. Each score is set to 0 and each name to
-		// "---".
+		// The high score table has ten slots, 0 to 9. Each score is set to 0, each name to
+		// "---" and each date to "".
 		PlayerPrefs.SetFloat ("HS0", 0);
 		PlayerPrefs.SetFloat ("HS1", 0);
 		PlayerPrefs.SetFloat ("HS2", 0);
@@ -312,6 +312,17 @@ public class ButtonBehavior : MonoBehaviour {
 		PlayerPrefs.SetString ("HSN7", "---");
 		PlayerPrefs.SetString ("HSN8", "---");
 		PlayerPrefs.SetString ("HSN9", "---");
+
+		PlayerPrefs.SetString ("HSD0", "");
+		PlayerPrefs.SetString ("HSD1", "");
+		PlayerPrefs.SetString ("HSD2", "");
+		PlayerPrefs.SetString ("HSD3", "");
+		PlayerPrefs.SetString ("HSD4", "");
+		PlayerPrefs.SetString ("HSD5", "");
+		PlayerPrefs.SetString ("HSD6", "");
+		PlayerPrefs.SetString ("HSD7", "");
+		PlayerPrefs.SetString ("HSD8", "");
+		PlayerPrefs.SetString ("HSD9", "");
 	}
 
 	//open the about us screen
