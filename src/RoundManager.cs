@@ -25,6 +25,11 @@ public class RoundManager : MonoBehaviour
 
 	public GameObject pauseMenu;
 
+	//opened at Time Up when the score places in the high score table
+	public GameObject highScorePanel;
+
+	public InputField nameField;
+
 	public GameObject soundManager;
 
 	public static float bonusSpawnTime;
@@ -48,6 +53,7 @@ public class RoundManager : MonoBehaviour
         gameOver = false;
 		pause = false;
 		pauseMenu.SetActive(false);
+		highScorePanel.SetActive(false);
 		Time.timeScale = 1;
 		soundManager = GameObject.Find ("Sound Manager");
 		// Integer Range excludes the max, so this is a whole second from 1 to 57, which lets the
@@ -64,11 +70,12 @@ public class RoundManager : MonoBehaviour
         //update the timer with the time that has passed since last update.
         timer += Time.deltaTime;
 
-		// Rounding makes this true for about a full second of frames, so bonusOpen is set on many
-		// frames, not once.
-		if (Mathf.Round((float)timer) == bonusSpawnTime)
+		// Rounding makes this true for about a full second of frames, so it only opens once, and
+		// only during the round.
+		if (gameOn && !bonusOpen && Mathf.Round((float)timer) == bonusSpawnTime)
 		{
 			bonusOpen = true;
+			bonusSpawn();
 		}
 
 		if (Input.GetKeyDown (KeyCode.Escape) && gameOn) 
@@ -146,6 +153,7 @@ public class RoundManager : MonoBehaviour
 					DataStats.roundEnd (stageName, Score.score);
 					DataStats.roundEnd2 (stageName, Score.score);
 					Debug.Log("Analytics Event Triggered (Round End)");
+					highScorePanel.SetActive(Score.isHighScore());
 				}
 
 			    timer=0;
@@ -181,13 +189,23 @@ public class RoundManager : MonoBehaviour
 		Application.LoadLevel ("Stage1");
 	}
 
+	//stores the typed name and puts the score into the high score table
+	public void submitHighScore()
+	{
+		PlayerPrefs.SetString ("Last Name", nameField.text);
+		Score.setHighScore (nameField.text);
+		highScorePanel.SetActive(false);
+		soundManager.GetComponent<SoundManager>().gunShot();
+	}
+
 	/// <summary>
-	/// Static, so it cannot reach the instance field bonusTarget.
+	/// Spawns the bonus target once bonusOpen is set.
 	/// </summary>
-	public static void bonusSpawn()
+	public void bonusSpawn()
 	{
 		if (bonusOpen) 
 		{
+			spawnBonusTarget();
 		}
 	}
 
