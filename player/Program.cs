@@ -73,7 +73,7 @@ public static class Program
 			return;
 		case "list":
 			foreach (Collider box in active<Collider> ()) {
-				Console.WriteLine (box.gameObject.name + " [" + box.tag + "] " + box.transform.position);
+				Console.WriteLine (box.gameObject.name + " [" + box.tag + "] " + box.transform.position + " turned " + box.transform.rotation.eulerAngles);
 			}
 			return;
 		default:

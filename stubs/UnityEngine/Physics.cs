@@ -189,7 +189,13 @@ namespace UnityEngine
 
 		public static Quaternion Euler (float x, float y, float z)
 		{
-			return new Quaternion { eulerAngles = new Vector3 (x, y, z) };
+			return new Quaternion { eulerAngles = new Vector3 (wrap (x), wrap (y), wrap (z)) };
+		}
+
+		//angles are kept from 0 to 360, as Unity gives them
+		static float wrap (float angle)
+		{
+			return (angle % 360 + 360) % 360;
 		}
 	}
 
