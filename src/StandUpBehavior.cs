@@ -25,11 +25,10 @@ public class StandUpBehavior : MonoBehaviour {
 		moveDown = true;
         moveUp = false;
 
-		// Speeds are fixed from the first frame's deltaTime, so the flip rate depends on that
-		// frame.
-		upSpeed = -200 * Time.deltaTime;
+		// Speeds are in degrees a second; Update scales them by each frame's deltaTime.
+		upSpeed = -200;
 
-		downSpeed = 700 * Time.deltaTime;
+		downSpeed = 700;
 
 		rotationPos = 180;
 
@@ -96,13 +95,13 @@ public class StandUpBehavior : MonoBehaviour {
 		}
 
 		if (moveUp && rotationPos > 90) {
-			target.transform.Rotate (upSpeed, 0, 0);
-			rotationPos += upSpeed;
+			target.transform.Rotate (upSpeed * Time.deltaTime, 0, 0);
+			rotationPos += upSpeed * Time.deltaTime;
 		}
 
 		if(moveDown && rotationPos < 180) {
-			target.transform.Rotate (downSpeed, 0, 0);
-			rotationPos += downSpeed;
+			target.transform.Rotate (downSpeed * Time.deltaTime, 0, 0);
+			rotationPos += downSpeed * Time.deltaTime;
 		}
 	}
 

@@ -6,10 +6,9 @@ public class WaterTowerDisk : MonoBehaviour {
 	public float moveNum;
 
 	/// <summary>
-	/// This is static, so every disk and WaterTowerTarget2 share one flag, and the last writer
-	/// wins.
+	/// Each disk has its own flag; the WaterTowerTarget2 whose pDisk it is reads it.
 	/// </summary>
-	public static bool canBeHit;
+	public bool canBeHit;
 
 	public GameObject soundManager;
 

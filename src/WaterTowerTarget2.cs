@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Its hit window mirrors the static WaterTowerDisk.canBeHit. A hit scores 20 and spins pDisk, not
+/// Its hit window mirrors pDisk's WaterTowerDisk.canBeHit. A hit scores 20 and spins pDisk, not
 /// itself.
 /// </summary>
 public class WaterTowerTarget2 : MonoBehaviour {
@@ -23,9 +23,9 @@ public class WaterTowerTarget2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (RoundManager.gameOn) {
-			if (WaterTowerDisk.canBeHit) {
+			if (pDisk.GetComponent<WaterTowerDisk> ().canBeHit) {
 				canBeHit = true;
-			} else if (!WaterTowerDisk.canBeHit) {
+			} else if (!pDisk.GetComponent<WaterTowerDisk> ().canBeHit) {
 				canBeHit = false;
 			}
 		}

@@ -64,7 +64,10 @@ public class StageTests
 	public void everyTargetTypeScoresWhenTapped ()
 	{
 		Play.stage ();
+		WaterTowerDisk disk = GameObject.Find ("Water Tower Disk").GetComponent<WaterTowerDisk> ();
+		WaterTowerDisk hidden = UnityEngine.Object.Instantiate (disk.gameObject, new Vector3 (0, -1000, 1900), Quaternion.identity).GetComponent<WaterTowerDisk> ();
 		Play.run ("wait 1");
+		hidden.moveNum = 60;
 		string standing = Engine.objects.First (o => o.tag.EndsWith ("DiskA")).tag;
 		Assert.Equal (float.Parse (standing.Replace ("DiskA", "")), scored (standing));
 		Assert.Equal (300, scored ("300DiskB"));
@@ -72,9 +75,13 @@ public class StageTests
 		Assert.Equal (10, scored ("Tumbleweed2"));
 		Assert.Equal (10, scored ("Cactus"));
 		Assert.Equal (10, scored ("Barrel"));
-		Assert.True (Play.until (() => WaterTowerDisk.canBeHit, 8));
+		Assert.True (Play.until (() => disk.canBeHit, 8));
 		Assert.Equal (10, scored ("Watertarget"));
 		Assert.Equal (20, scored ("Watertarget2"));
+		// a second disk that has not risen yet takes no hit while the first is up
+		float before = Score.score;
+		Assert.NotNull (Play.shoot (o => o == hidden.gameObject));
+		Assert.Equal (before, Score.score);
 		Assert.True (Play.until (() => LeftDoor.canHit, 10));
 		Assert.Equal (10, scored ("Saloontarget"));
 		Assert.True (Play.until (() => Engine.objects.Any (o => onTrain (o) && o.transform.position.x > -1800), 30));
