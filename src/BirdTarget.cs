@@ -33,7 +33,7 @@ public class BirdTarget : MonoBehaviour {
 			hit = true;
 			Score.addPoints (300);
 			Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
-			GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+			Instantiate (scorePop, pos, Quaternion.identity);
 			soundManager.GetComponent<SoundManager>().playBirdHit();
 			DataStats.hitRecord[8]++;
 			Destroy (gameObject);

@@ -21,7 +21,7 @@ public class Cactus : MonoBehaviour {
 			hits++;
 			Score.addPoints (10);
 			Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
-			GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+			Instantiate (scorePop, pos, Quaternion.identity);
 			playHit ();
 			// Slot 7 is shared by cacti and barrels.
 			DataStats.hitRecord[7]++;

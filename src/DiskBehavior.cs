@@ -28,7 +28,7 @@ public class DiskBehavior : MonoBehaviour {
 			Score.addPoints (points [slot]);
 			DataStats.hitRecord [slot]++;
 			Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
-			GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+			Instantiate (scorePop, pos, Quaternion.identity);
 			if (slot == 0) {
 				soundManager.GetComponent<SoundManager>().playNegative();
 			} else {

@@ -26,9 +26,8 @@ public class SaloonTarget : MonoBehaviour
 			Score.addPoints (10);
 			// Popup sits 50 units above the target, at z 0.
 			Vector3 scorePopPos = new Vector3 (this.gameObject.transform.position.x, this.gameObject.transform.position.y + 50, 0);
-			GameObject scorePopInstance;
 
-			scorePopInstance = Instantiate (scorePop, scorePopPos, Quaternion.identity) as GameObject;
+			Instantiate (scorePop, scorePopPos, Quaternion.identity);
 			soundManager.GetComponent<SoundManager>().playDiskHit();
 			// Slot 6 of the shared hit tally counts saloon hits.
 			DataStats.hitRecord [6]++;

@@ -79,7 +79,7 @@ public class Spawner : MonoBehaviour {
 			if (sTime1 <= 0) {
 				// spawnPointPick must run before eulerPick, because it sets targetRotateNum to the
 				// index it removed. That keeps spawnList and targetRotate in step.
-				GameObject obj = Instantiate (pickTarget (), spawnPointPick (), eulerPick (targetRotateNum)) as GameObject;
+				Instantiate (pickTarget (), spawnPointPick (), eulerPick (targetRotateNum));
 
 				// The result is 1 to 10. With at least 15 on the timer, 5 in 10 draws spawn again
 				// on the next frame and the rest wait 1 second. Below 15 it is 7 in 10 immediate
@@ -351,15 +351,15 @@ public class Spawner : MonoBehaviour {
 	}
 
 	public void cactusSpawn () {
-		GameObject obj = Instantiate (cactusPick (), new Vector3 (Random.Range (-1900, -1140), 50, 1800), Quaternion.identity) as GameObject;
-		obj = Instantiate (cactusPick (), new Vector3 (Random.Range (-1140, -380), 50, 1800), Quaternion.identity) as GameObject;
-		obj = Instantiate (cactusPick (), new Vector3 (Random.Range (-380, 380), 50, 1800), Quaternion.identity) as GameObject;
-		obj = Instantiate (cactusPick (), new Vector3 (Random.Range (380, 1140), 50, 1800), Quaternion.identity) as GameObject;
-		obj = Instantiate (cactusPick (), new Vector3 (Random.Range (1140, 1900), 50, 1800), Quaternion.identity) as GameObject;
+		Instantiate (cactusPick (), new Vector3 (Random.Range (-1900, -1140), 50, 1800), Quaternion.identity);
+		Instantiate (cactusPick (), new Vector3 (Random.Range (-1140, -380), 50, 1800), Quaternion.identity);
+		Instantiate (cactusPick (), new Vector3 (Random.Range (-380, 380), 50, 1800), Quaternion.identity);
+		Instantiate (cactusPick (), new Vector3 (Random.Range (380, 1140), 50, 1800), Quaternion.identity);
+		Instantiate (cactusPick (), new Vector3 (Random.Range (1140, 1900), 50, 1800), Quaternion.identity);
 
-		obj = Instantiate (barrel, new Vector3 (Random.Range (-1900, -700), -40, 1050), Quaternion.identity) as GameObject;
-		obj = Instantiate (barrel, new Vector3 (Random.Range (-600, 600), -40, 1050), Quaternion.identity) as GameObject;
-		obj = Instantiate (barrel, new Vector3 (Random.Range (700, 1900), -40, 1050), Quaternion.identity) as GameObject;
+		Instantiate (barrel, new Vector3 (Random.Range (-1900, -700), -40, 1050), Quaternion.identity);
+		Instantiate (barrel, new Vector3 (Random.Range (-600, 600), -40, 1050), Quaternion.identity);
+		Instantiate (barrel, new Vector3 (Random.Range (700, 1900), -40, 1050), Quaternion.identity);
 	}
 
 	public GameObject cactusPick () {

@@ -61,7 +61,7 @@ public class StandUpBehavior : MonoBehaviour {
 			Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
 			// The decrement runs first so that the score is added only once.
 			health -= 1;
-			GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+			Instantiate (scorePop, pos, Quaternion.identity);
 			if (gameObject.tag == "100DiskA") {
 				Score.addPoints (100);
 				DataStats.hitRecord[1]++;

@@ -35,7 +35,7 @@ public class Tumbleweed : MonoBehaviour {
 	public void getHit() {
 		Score.addPoints (10);
 		Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
-		GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+		Instantiate (scorePop, pos, Quaternion.identity);
 
 
 

@@ -34,7 +34,7 @@ public class Tumbleweed2 : MonoBehaviour {
 	public void getHit() {
 		Score.addPoints (10);
 		Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
-		GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+		Instantiate (scorePop, pos, Quaternion.identity);
 		DataStats.hitRecord[9]++;
 		soundManager.GetComponent<SoundManager>().playTumbleHit();
 	}

@@ -47,7 +47,7 @@ public class WaterTowerDisk : MonoBehaviour {
 		if (canBeHit) {
 			Score.addPoints (10);
 			Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
-			GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+			Instantiate (scorePop, pos, Quaternion.identity);
 			soundManager.GetComponent<SoundManager> ().playDiskHit ();
 			DataStats.hitRecord[6]++;
 			gameObject.GetComponent<Rigidbody>().AddTorque(0, 200000, 0);

@@ -35,7 +35,7 @@ public class WaterTowerTarget2 : MonoBehaviour {
 		if (canBeHit) {
 			Score.addPoints (20);
 			Vector3 pos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y + 50, 0);
-			GameObject obj = Instantiate (scorePop, pos, Quaternion.identity) as GameObject;
+			Instantiate (scorePop, pos, Quaternion.identity);
 			soundManager.GetComponent<SoundManager> ().playDiskHit ();
 			// Counts in the same slot 6 as the disk.
 			DataStats.hitRecord[6]++;
