@@ -282,40 +282,40 @@ public class Spawner : MonoBehaviour {
 	/// from pickTarget2 and count toward spawnRecord.
 	/// </summary>
 	public void trainSpawn () {
-		GameObject obj = Instantiate (pickTarget2 (), new Vector3(-3618, 94, 550), Quaternion.identity) as GameObject;
+		GameObject obj = Instantiate (pickTarget2 (), new Vector3(-3618, 94, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-3977, 84, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-3977, 84, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-4108, 81, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-4108, 81, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-4248, 79, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-4248, 79, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-4378, 75, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-4378, 75, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-5623, 75, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-5623, 75, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-5755, 80, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-5755, 80, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-5893, 81, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-5893, 81, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-6025, 85, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-6025, 85, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-6896, 67, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-6896, 67, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-5092, 63, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-5092, 63, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 
-		obj = Instantiate (pickTarget2 (), new Vector3(-4936, 0, 550), Quaternion.identity) as GameObject;
+		obj = Instantiate (pickTarget2 (), new Vector3(-4936, 0, 550), Quaternion.identity);
 		obj.transform.parent = train.transform;
 	}
 
