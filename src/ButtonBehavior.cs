@@ -375,10 +375,9 @@ public class ButtonBehavior : MonoBehaviour {
 	//sends an email
 	public void messageSubmit()
 	{
-		string ugh = messageBody.text;
 		// EscapeURL encodes spaces as "+", and mail clients keep "+" as a literal character, so it
 		// is replaced with %20 in both the subject and the body.
-		Application.OpenURL("mailto:support@westerngames.example?subject=" + WWW.EscapeURL("Bonanza Message").Replace("+","%20") + "&body=" + WWW.EscapeURL(ugh).Replace("+", "%20"));
+		Application.OpenURL("mailto:support@westerngames.example?subject=" + WWW.EscapeURL("Bonanza Message").Replace("+","%20") + "&body=" + WWW.EscapeURL(messageBody.text).Replace("+", "%20"));
 		// The message box is closed as soon as the mail app is asked to open; whether a mail is
 		// actually sent is not tracked.
 		messageObject.SetActive (false);
