@@ -245,7 +245,7 @@ public class Score : MonoBehaviour
 
 	public static void setHighScoreDates(int spot)
 	{
-		string oldIt;
+		string oldDate;
 
 		for (int x = 9; x - spot >= 0; x--) 
 		{
@@ -256,11 +256,11 @@ public class Score : MonoBehaviour
 			} 
 			else 
 			{
-				oldIt = highScoreDates [x];
+				oldDate = highScoreDates [x];
 
 				highScoreDates [x] = (System.DateTime.Now.ToString ("MM/dd").Substring(0, 5));
 
-				highScoreDates [x + 1] = oldIt;
+				highScoreDates [x + 1] = oldDate;
 			}
 		}
 			
